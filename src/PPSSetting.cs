@@ -1,8 +1,17 @@
 using System;
 using System.Linq;
 
-namespace UsbNfcBasicDeviceProgramming
+namespace Acs.Readers.Pcsc
 {
+    // PPS settings that the reader's raw byte stands for
+    public enum PPS_SETTING
+    {
+        PPS_106K,
+        PPS_212K,
+        PPS_424K,
+        PPS_848K
+    }
+
     // PPS setting class
     public class PPSSetting
     {
