@@ -9,10 +9,10 @@ namespace Acs.Readers.Pcsc
     // 64-bit Linux.
     public static class PcscHelper
     {
-        public const int SCARD_S_SUCCESS = 0;
-        public const int SCARD_SCOPE_SYSTEM = 2;
-        public const int SCARD_SHARE_DIRECT = 3;
-        public const int SCARD_LEAVE_CARD = 0;
+        internal const int SCARD_S_SUCCESS = 0;
+        internal const int SCARD_SCOPE_SYSTEM = 2;
+        internal const int SCARD_SHARE_DIRECT = 3;
+        internal const int SCARD_LEAVE_CARD = 0;
 
         [DllImport("winscard.dll")]
         internal static extern int SCardEstablishContext(IntPtr dwScope, IntPtr pvReserved1, IntPtr pvReserved2, out IntPtr phContext);
@@ -33,7 +33,7 @@ namespace Acs.Readers.Pcsc
         internal static extern int SCardControl(IntPtr hCard, IntPtr dwControlCode, byte[] pbSendBuffer, IntPtr cbSendLength, byte[] pbRecvBuffer, IntPtr cbRecvLength, out IntPtr lpBytesReturned);
 
         // SCARD_CTL_CODE(code) differs between pcsc-lite and Windows
-        public static IntPtr SCardCtlCode(int code)
+        internal static IntPtr SCardCtlCode(int code)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 return new IntPtr(0x42000000 + code);
@@ -41,7 +41,7 @@ namespace Acs.Readers.Pcsc
         }
 
         // Throws PcscException when a PC/SC call did not succeed
-        public static void check(string function, int result)
+        internal static void check(string function, int result)
         {
             if (result != SCARD_S_SUCCESS)
                 throw new PcscException(function, result);

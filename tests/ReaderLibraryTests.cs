@@ -1,5 +1,4 @@
 using Acs.Readers.Pcsc;
-using UsbNfcBasicDeviceProgramming;
 using Xunit;
 using static UsbNfcBasicDeviceProgramming.PiccOperatingParameter;
 
