@@ -49,7 +49,7 @@ namespace Acs.Readers.Pcsc
             IntPtr protocol;
 
             disconnect();
-            PcscHelper.check("SCardEstablishContext", PcscHelper.SCardEstablishContext(new IntPtr(PcscHelper.SCARD_SCOPE_SYSTEM), IntPtr.Zero, IntPtr.Zero, out _context));
+            _context = PcscHelper.establishContext();
             PcscHelper.check("SCardConnect", PcscHelper.SCardConnect(_context, readerName, new IntPtr(PcscHelper.SCARD_SHARE_DIRECT), IntPtr.Zero, out _card, out protocol));
         }
 

@@ -47,11 +47,18 @@ namespace Acs.Readers.Pcsc
                 throw new PcscException(function, result);
         }
 
-        // Lists the names of the PC/SC readers
-        public static string[] getAllReaders()
+        // Establishes a system-scope PC/SC context
+        internal static IntPtr establishContext()
         {
             IntPtr context;
             check("SCardEstablishContext", SCardEstablishContext(new IntPtr(SCARD_SCOPE_SYSTEM), IntPtr.Zero, IntPtr.Zero, out context));
+            return context;
+        }
+
+        // Lists the names of the PC/SC readers
+        public static string[] getAllReaders()
+        {
+            IntPtr context = establishContext();
             try
             {
                 IntPtr size = IntPtr.Zero;
