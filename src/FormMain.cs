@@ -25,7 +25,7 @@ namespace UsbNfcBasicDeviceProgramming
         private void initialUI()
         {
             // The reader object is rebuilt and its APDU events are hooked up again on every call,
-            // and it is marked as disconnected until Connect succeeds.
+            // and it is marked as disconnected until Connect opens a connection.
             enableDisableGroupBox(false);
 
             _nfcReader = new Acr1251U_1252U();
@@ -369,6 +369,7 @@ namespace UsbNfcBasicDeviceProgramming
             {
                 _nfcReader.readerName = cmbxReader.SelectedItem.ToString();
                 _nfcReader.connectDirect();
+                _nfcReader.setDeviceConnected(true);
                 addMsgToLog("Connected to " + cmbxReader.SelectedItem.ToString() + "\r\n");
                
                 FW_buffer = _nfcReader.getFirmwareVersion();
@@ -513,7 +514,6 @@ namespace UsbNfcBasicDeviceProgramming
                     // every read has finished; an exception on the way leaves them unchanged.
                     enableDisableGroupBox(true);
                     ButtonConnect.Enabled = false;
-                _nfcReader.setDeviceConnected(true);
 
             }
 
@@ -606,53 +606,64 @@ namespace UsbNfcBasicDeviceProgramming
             // bits above.
             C2_OutputFormat |= (_modeData & 0x0F);
 
-            byte[] RecvBuffer;
-            RecvBuffer = _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
-
-            uint KBLayoutIndex;
-
-            KBLayoutIndex = (uint)cmbxKBLayout.SelectedIndex;
-            // This is the reverse of the mapping used when reading: list index 2 (Lithuanian) is
-            // written to the device as 3, while indices 0 and 1 go out unchanged.
-            if (KBLayoutIndex == 0x02)
-                KBLayoutIndex = 0x03;
-            RecvBuffer = _nfcReader.sendC2KeyboardLayout((Byte)(KBLayoutIndex));
-
-            uint _indxC3DataStart = (uint)cmbxCharStart.SelectedIndex;     //default: no charstart
-            uint _indxC3DataBetween = (uint)cmbxCharBetween.SelectedIndex; //default: spacebar
-            uint _indxC3DataEnd = (uint)cmbxCharEnd.SelectedIndex;         //default: Spacebar
-
-            RecvBuffer = _nfcReader.SendC2Characters2Add(CharStartTable[_indxC3DataStart],    //default: no charstart
-                                                         CharBetweenTable[_indxC3DataBetween],//default: spacebar
-                                                         CharBetweenTable[_indxC3DataEnd]     //default: Spacebar
-                                                        );
-
-            C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
-            RecvBuffer = _nfcReader.sendC2HostMode((Byte)C2_Host_Mode);
-
-            // The buzzer byte is changed by read-modify-write, so every bit other than 3 and 4
-            // keeps the value last read from the device, or 0xFB if nothing was read. For example,
-            // 0xFB with the insertion buzzer unchecked becomes 0xFB & ~0x08 = 0xF3.
-            if (cbxBuzzerOn.Checked)
-                C2_BuzzerLEDCtrl |= 0x08;
-            else
+            try
             {
-                uint _data = 0x08;
-                _data = ~_data;
-                C2_BuzzerLEDCtrl &= _data;
-            }
+                byte[] RecvBuffer;
+                RecvBuffer = _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
 
-            if (cbxBuzzerOnRemove.Checked)
-                C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
-            else
+                uint KBLayoutIndex;
+
+                KBLayoutIndex = (uint)cmbxKBLayout.SelectedIndex;
+                // This is the reverse of the mapping used when reading: list index 2 (Lithuanian) is
+                // written to the device as 3, while indices 0 and 1 go out unchanged.
+                if (KBLayoutIndex == 0x02)
+                    KBLayoutIndex = 0x03;
+                RecvBuffer = _nfcReader.sendC2KeyboardLayout((Byte)(KBLayoutIndex));
+
+                uint _indxC3DataStart = (uint)cmbxCharStart.SelectedIndex;     //default: no charstart
+                uint _indxC3DataBetween = (uint)cmbxCharBetween.SelectedIndex; //default: spacebar
+                uint _indxC3DataEnd = (uint)cmbxCharEnd.SelectedIndex;         //default: Spacebar
+
+                RecvBuffer = _nfcReader.SendC2Characters2Add(CharStartTable[_indxC3DataStart],    //default: no charstart
+                                                             CharBetweenTable[_indxC3DataBetween],//default: spacebar
+                                                             CharBetweenTable[_indxC3DataEnd]     //default: Spacebar
+                                                            );
+
+                C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
+                RecvBuffer = _nfcReader.sendC2HostMode((Byte)C2_Host_Mode);
+
+                // The buzzer byte is changed by read-modify-write, so every bit other than 3 and 4
+                // keeps the value last read from the device, or 0xFB if nothing was read. For example,
+                // 0xFB with the insertion buzzer unchecked becomes 0xFB & ~0x08 = 0xF3.
+                if (cbxBuzzerOn.Checked)
+                    C2_BuzzerLEDCtrl |= 0x08;
+                else
+                {
+                    uint _data = 0x08;
+                    _data = ~_data;
+                    C2_BuzzerLEDCtrl &= _data;
+                }
+
+                if (cbxBuzzerOnRemove.Checked)
+                    C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
+                else
+                {
+                    uint _data = DEFAULT_FWVERSION;
+                    _data = ~_data;
+                    C2_BuzzerLEDCtrl &= _data;
+                }
+
+                // Only the low byte of the value is sent.
+                RecvBuffer = _nfcReader.sendC2BuzzerLEDCtrl((Byte)C2_BuzzerLEDCtrl);
+            }
+            catch (PcscException ex)
             {
-                uint _data = DEFAULT_FWVERSION;
-                _data = ~_data;
-                C2_BuzzerLEDCtrl &= _data;
+                showPcscException(ex.Message);
             }
-
-            // Only the low byte of the value is sent.
-            RecvBuffer = _nfcReader.sendC2BuzzerLEDCtrl((Byte)C2_BuzzerLEDCtrl);
+            catch (System.Exception ex)
+            {
+                showSystemException(ex.Message);
+            }
             
         }
     }

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Acs.Readers.Pcsc;
 using Xunit;
@@ -28,6 +29,23 @@ namespace UsbNfcBasicDeviceProgramming.Tests
             Get<ComboBox>(form, "cmbxReader").SelectedItem = StandInReader;
             Click(form, "ButtonConnect");
             return form;
+        }
+
+        // Closes the message box with this caption once the form shows it
+        static void CloseMessageBoxWhenShown(string caption)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.Text == caption)
+                    {
+                        timer.Dispose();
+                        open.Close();
+                        return;
+                    }
+            };
+            timer.Start();
         }
 
         static void AssertReadersListedAgain(Form form)
@@ -132,6 +150,12 @@ namespace UsbNfcBasicDeviceProgramming.Tests
                 Assert.False(Get<CheckBox>(form, "cbxBuzzerOn").Checked);
                 Assert.True(Get<CheckBox>(form, "cbxBuzzerOnRemove").Checked);
                 Assert.Equal(0, Get<ComboBox>(form, "cmbxHostInterface").SelectedIndex);
+
+                // With the reader's connection gone, Apply reports the PC/SC error
+                ((Acr1251U_1252U)typeof(FormMain).GetField("_nfcReader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).disconnect();
+                CloseMessageBoxWhenShown("PCSC Exception");
+                Click(form, "BtnSend");
+                Assert.Contains("SCardControl failed", Get<RichTextBox>(form, "RichTextBoxLogs").Text);
             }
         }
 
