@@ -259,7 +259,7 @@ namespace UsbNfcBasicDeviceProgramming
                 cmbxKBLayout.Items.Add(KBLayouts[i]);
         }
 
-        private UInt32 FWVersion = 0x10;
+        private UInt32 FWVersion = DEFAULT_FWVERSION;
 
         //bit[6]:  1: Remove Leading 0's
         //bit[5]:  0: 4 byte UID only; 1: not 4 Byte UID only
@@ -401,7 +401,7 @@ namespace UsbNfcBasicDeviceProgramming
                             cbxReversed.Checked = false;
 
                         /* CapLock ON/OFF */
-                        if ((C2_OutputFormat & DEFAULT_FWVERSION) != 0)
+                        if ((C2_OutputFormat & 0x10) != 0)
                             cbxCapLock.Checked = true;
                         else
                             cbxCapLock.Checked = false;
@@ -495,7 +495,7 @@ namespace UsbNfcBasicDeviceProgramming
 
                         // Here 0x10 is bit 4, the card removal buzzer bit; bit 3 (0x08) is the
                         // card insertion buzzer.
-                        if ((C2_BuzzerLEDCtrl & DEFAULT_FWVERSION) == DEFAULT_FWVERSION)
+                        if ((C2_BuzzerLEDCtrl & 0x10) == 0x10)
                             cbxBuzzerOnRemove.Checked = true;
                         else
                             cbxBuzzerOnRemove.Checked = false;
@@ -591,7 +591,7 @@ namespace UsbNfcBasicDeviceProgramming
                 C2_OutputOrder = 0x01;
 
             if (cbxCapLock.Checked)
-                C2_OutputFormat |= DEFAULT_FWVERSION;
+                C2_OutputFormat |= 0x10;
 
             // Bit 5 is inverted: a cleared bit means only 4-byte UIDs are supported, so the bit is
             // set when the box is unchecked.
@@ -645,10 +645,10 @@ namespace UsbNfcBasicDeviceProgramming
                 }
 
                 if (cbxBuzzerOnRemove.Checked)
-                    C2_BuzzerLEDCtrl |= DEFAULT_FWVERSION;
+                    C2_BuzzerLEDCtrl |= 0x10;
                 else
                 {
-                    uint _data = DEFAULT_FWVERSION;
+                    uint _data = 0x10;
                     _data = ~_data;
                     C2_BuzzerLEDCtrl &= _data;
                 }
