@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Threading;
 using Acs.Readers.Pcsc;
-using Acs;
 
 namespace UsbNfcBasicDeviceProgramming
 {
@@ -47,7 +45,7 @@ namespace UsbNfcBasicDeviceProgramming
             // reader list empty.
             try
             {
-                String[] readerlist = Acs.Readers.Pcsc.PcscHelper.getAllReaders();
+                String[] readerlist = PcscHelper.getAllReaders();
                 cmbxReader.Items.AddRange(readerlist);
 
                 cmbxReader.SelectedIndex = 0;
@@ -315,7 +313,7 @@ namespace UsbNfcBasicDeviceProgramming
 
             try
             {
-                String[] readerlist = Acs.Readers.Pcsc.PcscHelper.getAllReaders();
+                String[] readerlist = PcscHelper.getAllReaders();
 
                 // An open connection is closed before the list is reloaded, and initialUI then
                 // lists the readers again and replaces the reader object.
@@ -353,7 +351,6 @@ namespace UsbNfcBasicDeviceProgramming
 
         private void ButtonConnect_Click(object sender, EventArgs e)
         {
-            Acs.Readers.Pcsc.PPSSetting pps = _nfcReader.getPPSSetting();
             byte[] RecvBuffer;
             byte[] FW_buffer;
             string FW_Ver_str;
@@ -479,7 +476,7 @@ namespace UsbNfcBasicDeviceProgramming
                         C2_CharEnd = Char2Index(RecvBuffer[6], CharBetweenTable);
                         cmbxCharEnd.SelectedIndex = (int)C2_CharEnd;
 
-                        C2_CharStart = Char2Index(RecvBuffer[7], CharStartTable); ;
+                        C2_CharStart = Char2Index(RecvBuffer[7], CharStartTable);
                         cmbxCharStart.SelectedIndex = (int)C2_CharStart;
                     }
 
@@ -608,29 +605,26 @@ namespace UsbNfcBasicDeviceProgramming
 
             try
             {
-                byte[] RecvBuffer;
-                RecvBuffer = _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
+                _nfcReader.sendC2OutputFormat(C2_OutputFormat, C2_OutputOrder);
 
-                uint KBLayoutIndex;
-
-                KBLayoutIndex = (uint)cmbxKBLayout.SelectedIndex;
+                uint KBLayoutIndex = (uint)cmbxKBLayout.SelectedIndex;
                 // This is the reverse of the mapping used when reading: list index 2 (Lithuanian) is
                 // written to the device as 3, while indices 0 and 1 go out unchanged.
                 if (KBLayoutIndex == 0x02)
                     KBLayoutIndex = 0x03;
-                RecvBuffer = _nfcReader.sendC2KeyboardLayout((Byte)(KBLayoutIndex));
+                _nfcReader.sendC2KeyboardLayout((Byte)KBLayoutIndex);
 
                 uint _indxC3DataStart = (uint)cmbxCharStart.SelectedIndex;     //default: no charstart
                 uint _indxC3DataBetween = (uint)cmbxCharBetween.SelectedIndex; //default: spacebar
                 uint _indxC3DataEnd = (uint)cmbxCharEnd.SelectedIndex;         //default: Spacebar
 
-                RecvBuffer = _nfcReader.SendC2Characters2Add(CharStartTable[_indxC3DataStart],    //default: no charstart
-                                                             CharBetweenTable[_indxC3DataBetween],//default: spacebar
-                                                             CharBetweenTable[_indxC3DataEnd]     //default: Spacebar
-                                                            );
+                _nfcReader.SendC2Characters2Add(CharStartTable[_indxC3DataStart],    //default: no charstart
+                                                CharBetweenTable[_indxC3DataBetween],//default: spacebar
+                                                CharBetweenTable[_indxC3DataEnd]     //default: Spacebar
+                                               );
 
                 C2_Host_Mode = (uint)cmbxHostInterface.SelectedIndex;
-                RecvBuffer = _nfcReader.sendC2HostMode((Byte)C2_Host_Mode);
+                _nfcReader.sendC2HostMode((Byte)C2_Host_Mode);
 
                 // The buzzer byte is changed by read-modify-write, so every bit other than 3 and 4
                 // keeps the value last read from the device, or 0xFB if nothing was read. For example,
@@ -638,23 +632,15 @@ namespace UsbNfcBasicDeviceProgramming
                 if (cbxBuzzerOn.Checked)
                     C2_BuzzerLEDCtrl |= 0x08;
                 else
-                {
-                    uint _data = 0x08;
-                    _data = ~_data;
-                    C2_BuzzerLEDCtrl &= _data;
-                }
+                    C2_BuzzerLEDCtrl &= ~0x08u;
 
                 if (cbxBuzzerOnRemove.Checked)
                     C2_BuzzerLEDCtrl |= 0x10;
                 else
-                {
-                    uint _data = 0x10;
-                    _data = ~_data;
-                    C2_BuzzerLEDCtrl &= _data;
-                }
+                    C2_BuzzerLEDCtrl &= ~0x10u;
 
                 // Only the low byte of the value is sent.
-                RecvBuffer = _nfcReader.sendC2BuzzerLEDCtrl((Byte)C2_BuzzerLEDCtrl);
+                _nfcReader.sendC2BuzzerLEDCtrl((Byte)C2_BuzzerLEDCtrl);
             }
             catch (PcscException ex)
             {
