@@ -21,7 +21,6 @@ namespace Acs.Readers.Pcsc
         private IntPtr _context = IntPtr.Zero;
         private IntPtr _card = IntPtr.Zero;
         private bool _deviceConnected = false;
-        private PPSSetting _ppsSetting = new PPSSetting();
 
         public event TransmitApduDelegate OnSendCommand;
         public event TransmitApduDelegate OnReceivedCommand;
@@ -36,11 +35,6 @@ namespace Acs.Readers.Pcsc
         public bool isDeviceConnected()
         {
             return _deviceConnected;
-        }
-
-        public PPSSetting getPPSSetting()
-        {
-            return _ppsSetting;
         }
 
         // Connects direct to readerName, which needs no card in the reader
