@@ -2,7 +2,7 @@ namespace UsbNfcBasicDeviceProgramming
 {
     partial class FormMain
     {
-        #region Windows Windows Form Designer generated code
+        #region Windows Form Designer generated code
 
         private System.ComponentModel.IContainer components = null;
 

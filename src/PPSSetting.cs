@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-
 namespace Acs.Readers.Pcsc
 {
     // PPS settings that the reader's raw byte stands for
